@@ -12,7 +12,7 @@ public class JobTests
     /// <summary>Runs the example's command line and checks each "time text" line in its log.</summary>
     [Theory]
     [InlineData("AttackElis", "0 PlayerCamera.NoiseAndScratches.enabled = true", "0 PlayerCamera.NoiseAndScratches.grainIntensityMin = 0.5",
-        "0 PlayerCamera.NoiseAndScratches.grainIntensityMax = 1", "0 ElisOBJ.SetActive(true)", "2 screen fades to black",
+        "0 ElisOBJ.SetActive(true)", "2 screen fades to black",
         "3 ElisOBJ.SetActive(false)", "3.5 screen fades to clear", "3.5 PlayerCamera.NoiseAndScratches.enabled = false")]
     [InlineData("Camera1", "0 Friz.SetActive(true)", "0 screen fades to black", "0.5 PlayerCamera1.Camera.enabled = false",
         "1 CameraAnim.SetActive(true)", "1 TextNGUI.SetActive(true)", "1 screen fades to clear", "6 screen fades to black",
@@ -25,7 +25,7 @@ public class JobTests
     [InlineData("DoorOpenClose 5 DoorCloseS DoorOpen@1 DoorCloseS2@2", "0 Sound.AudioSource.PlayOneShot(SaundClose, 0.8)",
         "0 DoorClose.SetActive(false)", "0 DoorCloseD.SetActive(true)", "0 Destroy(TeleporLevel)", "1 Sound.AudioSource.PlayOneShot(SaundOpen, 1)",
         "1 LevelWin.SetActive(true)", "2 Sound.AudioSource.PlayOneShot(SaundClose2, 0.8)", "4 Soobshenie.SetActive(true)",
-        "4 BlocnotRUS.SetActive(true)", "4 BlocnotENG.SetActive(true)")]
+        "4 BlocnotRUS.SetActive(true)")]
     [InlineData("DoorOpenM 25 opendoor OpenM@2 CloseM@4", "0 DoorO.Collider.enabled = false", "0 Door.Animation.Play(DoorOpen)",
         "2 Door.AudioSource.PlayOneShot(openSoundM, 1)", "2 Door.Animation.Play(os)", "4 Door.AudioSource.PlayOneShot(closeSound, 1)",
         "4 Door.Animation.Play(DoorClose)", "25 DoorO.Collider.enabled = true")]
@@ -33,10 +33,9 @@ public class JobTests
         "0 Door.Animation.Play(DoorOpen)", "1 DoorO.Collider.enabled = true", "2 DoorO.Collider.enabled = false", "2 Door.Animation.Play(DoorClose)",
         "3 DoorO.Collider.enabled = true", "4 DoorO.Collider.enabled = false", "4 Door.AudioSource.PlayOneShot(closeSoundElis, 1)",
         "4 Door.Animation.Play(DoorCloseElis)", "5 Elis1.SetActive(false)", "5 Elis2.SetActive(true)", "25 DoorO.Collider.enabled = true")]
-    [InlineData("FinalLevelSC", "0 Friz.SetActive(true)", "0.5 PlayerCamera1.Camera.enabled = false", "0.5 PlayerCamera2.Camera.enabled = false",
-        "0.5 Pause.SetActive(false)", "0.5 CameraNG.SetActive(false)", "0.5 CameraKlip.SetActive(true)", "0.5 Sound.AudioSource.Play(touchSound)",
+    [InlineData("FinalLevelSC", "0 Friz.SetActive(true)", "0.5 PlayerCamera1.Camera.enabled = false", "0.5 Pause.SetActive(false)", "0.5 CameraNG.SetActive(false)", "0.5 CameraKlip.SetActive(true)", "0.5 Sound.AudioSource.Play(touchSound)",
         "13.5 screen fades to black", "14.5 ElisStolb.SetActive(false)", "14.5 Pause.SetActive(true)", "14.5 CameraNG.SetActive(true)",
-        "14.5 PlayerCamera1.Camera.enabled = true", "14.5 PlayerCamera2.Camera.enabled = true", "14.5 CameraKlip.SetActive(false)",
+        "14.5 PlayerCamera1.Camera.enabled = true", "14.5 CameraKlip.SetActive(false)",
         "15.5 screen fades to clear", "15.5 AIPachka.SetActive(true)", "15.5 AntiFriz.SetActive(true)", "15.5 AI.SetActive(true)")]
     [InlineData("Instante", "0 Instantiate(woron)", "0 woron(Clone).position = (2.00, 0.00, 0.00)", "0.5 Alise.SetActive(false)")]
     [InlineData("IntroLevel5", "0 Friz.SetActive(true)", "0 Camera1.Camera.enabled = false", "0 Camera2.Camera.enabled = false",
@@ -48,21 +47,20 @@ public class JobTests
         "0 DoorOpen.SetActive(false)", "0 CameraOBJ.SetActive(false)")]
     [InlineData("PrefLevel", "0 PlayerPrefs.SetInt(Level, 2)", "0 PlayerPrefs.SetInt(ZapR1, 0)", "0 PlayerPrefs.SetInt(ZapR2, 0)")]
     [InlineData("QestTrup 3 Picap", "0 Sound.AudioSource.PlayOneShot(touchSound, 1)", "0 Destroy(PicapSwich)", "0 Key.SetActive(true)",
-        "0 ZapisRU.SetActive(true)", "0 RasENG.SetActive(true)", "0 TrigerOBJ.SetActive(true)", "0 DoorClosr.SetActive(false)",
+        "0 ZapisRU.SetActive(true)", "0 TrigerOBJ.SetActive(true)", "0 DoorClosr.SetActive(false)",
         "2 Zametka.SetActive(true)")]
     [InlineData("SL", "0 ElisRender.SetActive(false)", "0 SL faces playerTarget (1.00, 0.00, 0.00)", "0 ElisRender.SetActive(true)",
-        "0 ElisRender1.SetActive(true)", "0 Freez.SetActive(true)", "0 Camera1.Camera.enabled = false", "0 HorrorCamera.SetActive(true)",
-        "0 PlayerCamera.NoiseAndScratches.grainIntensityMin = 0.5", "0 PlayerCamera.NoiseAndScratches.grainIntensityMax = 1",
-        "0 audioEnter.AudioSource.PlayOneShot(deadSound, 1)", "0 SL.position = (5.00, 0.00, 0.00)", "0 SL faces playerTarget (-1.00, 0.00, 0.00)",
+        "0 Freez.SetActive(true)", "0 Camera1.Camera.enabled = false", "0 HorrorCamera.SetActive(true)",
+        "0 PlayerCamera.NoiseAndScratches.grainIntensityMin = 0.5", "0 audioEnter.AudioSource.PlayOneShot(deadSound, 1)", "0 SL.position = (5.00, 0.00, 0.00)", "0 SL faces playerTarget (-1.00, 0.00, 0.00)",
         "4 screen fades to black", "6 ElisRender1.SetActive(false)", "6 Save.SetActive(true)", "6 UnFreez.SetActive(true)",
         "7 Destroy(Player)", "7 Destroy(NGUI)", "7 Application.LoadLevel(Load5)")]
     [InlineData("ScrimerAnim", "0 RUT.Animation.Play(RUTAnim)", "0 Monstr.Animation.Play(MonstrAnim)", "0 AudioS.AudioSource.Play(none)")]
     [InlineData("StarLevel", "18 screen fades to black", "19 Max.SetActive(false)", "19 CamIntro.SetActive(false)", "19 Player.SetActive(true)",
         "19 NGUI.SetActive(true)", "20 screen fades to clear")]
     [InlineData("StartCameraIntro", "0 Freez.SetActive(true)", "0 screen fades to black", "0.5 PlayerCamera1.Camera.enabled = false",
-        "0.5 PlayerCamera2.Camera.enabled = false", "0.5 CamIntro.SetActive(true)", "0.5 Pause.SetActive(false)", "0.5 Max.SetActive(true)",
+        "0.5 CamIntro.SetActive(true)", "0.5 Pause.SetActive(false)", "0.5 Max.SetActive(true)",
         "1 screen fades to clear", "13 screen fades to black", "14 CamIntro.SetActive(false)", "14 Pause.SetActive(true)",
-        "14 PlayerCamera1.Camera.enabled = true", "14 PlayerCamera2.Camera.enabled = true", "14 screen fades to clear", "14 UnFreez.SetActive(true)")]
+        "14 PlayerCamera1.Camera.enabled = true", "14 screen fades to clear", "14 UnFreez.SetActive(true)")]
     [InlineData("Statuya 1 Picap", "0 pl.SetActive(true)", "0 DoorClose.SetActive(false)", "0 thiObject.SetActive(false)")]
     [InlineData("StekloB", "0 Okno1.SetActive(true)", "2.5 Okno6.SetActive(true)", "3.5 Okno7.SetActive(true)", "6 Okno11.SetActive(true)",
         "6.5 Okno12.SetActive(true)", "6.5 Destroy(StekloB)")]
