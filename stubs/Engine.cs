@@ -20,7 +20,7 @@ namespace UnityEngine
         public static readonly List<LogEntry> Log = new List<LogEntry>();
 
         internal static readonly List<GameObject> Scene = new List<GameObject>();
-        static float Fade;
+        static float fade;
         static int fadeTrend;
         static readonly List<Routine> routines = new List<Routine>();
         static readonly HashSet<MonoBehaviour> awoken = new HashSet<MonoBehaviour>();
@@ -42,7 +42,7 @@ namespace UnityEngine
             awoken.Clear();
             started.Clear();
             PlayerPrefs.values.Clear();
-            Fade = 0;
+            fade = 0;
             fadeTrend = 0;
             Time.time = 0;
         }
@@ -116,13 +116,13 @@ namespace UnityEngine
         /// <summary>Keeps the fade drawn, and logs when the screen starts or stops fading.</summary>
         internal static void Draw(float alpha)
         {
-            var trend = Math.Sign(alpha - Fade);
-            Fade = alpha;
+            var trend = Math.Sign(alpha - fade);
+            fade = alpha;
             if (trend != fadeTrend)
                 Write(trend > 0 ? "screen fades to black" : trend < 0 ? "screen fades to clear" : "screen fade stops");
             fadeTrend = trend;
         }
 
-        internal static void Write(string text) => Log.Add(new LogEntry(Time.time, Fade, text));
+        internal static void Write(string text) => Log.Add(new LogEntry(Time.time, fade, text));
     }
 }
