@@ -65,7 +65,7 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        public static Texture2D whiteTexture { get; } = new Texture2D { name = "white" };
+        public static Texture2D whiteTexture { get; } = new Texture2D();
     }
 
     public static class Mathf
