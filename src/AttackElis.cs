@@ -23,9 +23,9 @@ public class AttackElis : MonoBehaviour
         /// </summary>
         public virtual IEnumerator Elis()
         {
-            ((NoiseAndScratches)PlayerCamera.GetComponent(typeof(NoiseAndScratches))).enabled = true;
-            ((NoiseAndScratches)PlayerCamera.GetComponent(typeof(NoiseAndScratches))).grainIntensityMin = 0.5f;
-            ((NoiseAndScratches)PlayerCamera.GetComponent(typeof(NoiseAndScratches))).grainIntensityMax = 1f;
+            PlayerCamera.GetComponent<NoiseAndScratches>().enabled = true;
+            PlayerCamera.GetComponent<NoiseAndScratches>().grainIntensityMin = 0.5f;
+            PlayerCamera.GetComponent<NoiseAndScratches>().grainIntensityMax = 1f;
 
             ElisOBJ.SetActive(true);
 
@@ -40,6 +40,6 @@ public class AttackElis : MonoBehaviour
             FadeInOut.fadeDir = -1; 
             FadeInOut.fadeSpeed = 0.5f;
 
-            ((NoiseAndScratches)PlayerCamera.GetComponent(typeof(NoiseAndScratches))).enabled = false;
+            PlayerCamera.GetComponent<NoiseAndScratches>().enabled = false;
         }
 }

@@ -54,13 +54,13 @@ public class SL : MonoBehaviour
             // Turns noise on the second camera as the player nears. The block below turns it off
             // again on the same frame, so it stays on only after the scare has fired.
             if (Vector3.Distance(transform.position, player.position) <= 5)
-                ((NoiseAndScratches)PlayerCamera2.GetComponent(typeof(NoiseAndScratches))).enabled = true;
+                PlayerCamera2.GetComponent<NoiseAndScratches>().enabled = true;
 
             // Runs once the player is within 5 units while dclosed is still true; Teleport clears
             // dclosed on its first step, so the sequence starts only once.
             if (dclosed == a && !(Vector3.Distance(transform.position, player.transform.position) >= 5))
             {
-                ((NoiseAndScratches)PlayerCamera2.GetComponent(typeof(NoiseAndScratches))).enabled = false;
+                PlayerCamera2.GetComponent<NoiseAndScratches>().enabled = false;
 
                 ElisRender.SetActive(true);
                 ElisRender1.SetActive(true);
@@ -83,9 +83,9 @@ public class SL : MonoBehaviour
 
             dclosed = false;
             transform.LookAt(playerTarget);
-            ((NoiseAndScratches)PlayerCamera.GetComponent(typeof(NoiseAndScratches))).enabled = true;
-            ((NoiseAndScratches)PlayerCamera.GetComponent(typeof(NoiseAndScratches))).grainIntensityMin = 0.5f;
-            ((NoiseAndScratches)PlayerCamera.GetComponent(typeof(NoiseAndScratches))).grainIntensityMax = 1f;
+            PlayerCamera.GetComponent<NoiseAndScratches>().enabled = true;
+            PlayerCamera.GetComponent<NoiseAndScratches>().grainIntensityMin = 0.5f;
+            PlayerCamera.GetComponent<NoiseAndScratches>().grainIntensityMax = 1f;
 
             audioEnter.GetComponent<AudioSource>().clip = deadSound;
             audioEnter.PlayOneShot(deadSound);

@@ -88,8 +88,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
         internal Component Copy() => (Component)MemberwiseClone();
 
         /// <summary>Sets an enabled flag and logs it when it changes.</summary>
