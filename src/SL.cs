@@ -47,8 +47,6 @@ public class SL : MonoBehaviour
         /// </summary>
         public virtual void Update()
         {
-            bool a = true;
-
             transform.LookAt(playerTarget);
 
             // Turns noise on the second camera as the player nears. The block below turns it off
@@ -58,7 +56,7 @@ public class SL : MonoBehaviour
 
             // Runs once the player is within 5 units while dclosed is still true; Teleport clears
             // dclosed on its first step, so the sequence starts only once.
-            if (dclosed == a && !(Vector3.Distance(transform.position, player.transform.position) >= 5))
+            if (dclosed && Vector3.Distance(transform.position, player.position) < 5)
             {
                 PlayerCamera2.GetComponent<NoiseAndScratches>().enabled = false;
 
